@@ -20,11 +20,11 @@ namespace GartaTor
         public static string CalFileMD5(string file)
         {
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-            FileStream FS = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read);
-            byte[] retVal = md5.ComputeHash(FS);
-            // If the file cannot be opened or read, an exception is thrown before Dispose runs.
-            FS.Dispose();
-            return BTs(retVal).ToUpper();
+            using (FileStream FS = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                byte[] retVal = md5.ComputeHash(FS);
+                return BTs(retVal).ToUpper();
+            }
         }
 
         public static string CalStrMD5(string InStr)
